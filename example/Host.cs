@@ -1,0 +1,46 @@
+// The host example: plays the engine's part. It builds the scene that controlTerms finds, starts it,
+// calls a button's handler if one is named, and prints what came of it.
+using UnityEngine;
+using UnityEngine.UI;
+
+public static class Host
+{
+	public static controlTerms Play (int width, int height)
+	{
+		Screen.width = width;
+		Screen.height = height;
+		new GameObject("Canvas", typeof(Image));
+		new GameObject("noThanksButton", typeof(RectTransform));
+		new GameObject("iAgreeButton", typeof(RectTransform));
+		new GameObject("link", typeof(Text), typeof(RectTransform));
+		var terms = new controlTerms { landscape = new Sprite { name = "landscape" }, portrait = new Sprite { name = "portrait" } };
+		terms.Start();
+		return terms;
+	}
+
+	public static void Main (string[] args)
+	{
+		var terms = Play(int.Parse(args[0]), int.Parse(args[1]));
+		if (args.Length > 2)
+		{
+			Action handler = args[2] switch
+			{
+				"OnLink" => terms.OnLink,
+				"OnAgree" => terms.OnAgree,
+				"OnDisagree" => terms.OnDisagree,
+				_ => throw new ArgumentException("the handler is OnLink, OnAgree or OnDisagree")
+			};
+			handler();
+		}
+		Console.WriteLine("background: " + ((Image)GameObject.Find("Canvas").GetComponent(typeof(Image))).sprite.name);
+		Console.WriteLine("link: " + ((Text)GameObject.Find("link").GetComponent(typeof(Text))).text);
+		foreach (var name in new[] { "noThanksButton", "iAgreeButton", "link" })
+		{
+			var rect = (RectTransform)GameObject.Find(name).GetComponent(typeof(RectTransform));
+			Console.WriteLine(name + ": " + rect.anchorMin + " " + rect.anchorMax);
+		}
+		Console.WriteLine("level loaded: " + (Application.level ?? "none"));
+		Console.WriteLine("address opened: " + (Application.url ?? "none"));
+		Console.WriteLine("quit: " + Application.quit);
+	}
+}
