@@ -18,6 +18,8 @@ public static class Host
 		return terms;
 	}
 
+	public static T Find<T> (string name) => (T)GameObject.Find(name).GetComponent(typeof(T));
+
 	public static void Main (string[] args)
 	{
 		var terms = Play(int.Parse(args[0]), int.Parse(args[1]));
@@ -32,11 +34,11 @@ public static class Host
 			};
 			handler();
 		}
-		Console.WriteLine("background: " + ((Image)GameObject.Find("Canvas").GetComponent(typeof(Image))).sprite.name);
-		Console.WriteLine("link: " + ((Text)GameObject.Find("link").GetComponent(typeof(Text))).text);
+		Console.WriteLine("background: " + Find<Image>("Canvas").sprite.name);
+		Console.WriteLine("link: " + Find<Text>("link").text);
 		foreach (var name in new[] { "noThanksButton", "iAgreeButton", "link" })
 		{
-			var rect = (RectTransform)GameObject.Find(name).GetComponent(typeof(RectTransform));
+			var rect = Find<RectTransform>(name);
 			Console.WriteLine(name + ": " + rect.anchorMin + " " + rect.anchorMax);
 		}
 		Console.WriteLine("level loaded: " + (Application.level ?? "none"));

@@ -12,17 +12,15 @@ public class TermsTests
 		Application.level = null;
 	}
 
-	static T Find<T> (string name) => (T)GameObject.Find(name).GetComponent(typeof(T));
-
 	[Theory]
 	[InlineData(800, 600, true, 0.1496166f)]
 	[InlineData(600, 600, false, 0.06629657f)]
 	public void StartLaysOutTheScreenForItsShape (int width, int height, bool landscape, float noThanksLeft)
 	{
 		var terms = Host.Play(width, height);
-		Assert.Same(landscape ? terms.landscape : terms.portrait, Find<Image>("Canvas").sprite);
-		Assert.Equal(noThanksLeft, Find<RectTransform>("noThanksButton").anchorMin.x);
-		Assert.Equal(address, Find<Text>("link").text);
+		Assert.Same(landscape ? terms.landscape : terms.portrait, Host.Find<Image>("Canvas").sprite);
+		Assert.Equal(noThanksLeft, Host.Find<RectTransform>("noThanksButton").anchorMin.x);
+		Assert.Equal(address, Host.Find<Text>("link").text);
 		Assert.Null(Application.level);
 	}
 
@@ -30,7 +28,7 @@ public class TermsTests
 	public void OnLinkOpensTheAddressTheLinkShows ()
 	{
 		Host.Play(800, 600).OnLink();
-		Assert.Equal(Find<Text>("link").text, Application.url);
+		Assert.Equal(Host.Find<Text>("link").text, Application.url);
 	}
 
 	[Fact]
